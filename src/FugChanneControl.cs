@@ -161,6 +161,7 @@ namespace dbFugRemote
 
             SwitchButtonType();
             SwitchLedType();
+            ShowTki();
         }
         #endregion
 
