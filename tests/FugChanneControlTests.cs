@@ -3,7 +3,6 @@ using System.Diagnostics;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using dbFugRemote;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
