@@ -73,33 +73,32 @@ namespace dbFugRemote
             Rectangle area = ClientRectangle;
             int size = Math.Min(area.Width, area.Height) / 2;
 
-            if (myArrowType == FugControlButtonArrowType.ArrowText)
+            using (Brush brush = new SolidBrush(ForeColor))
             {
-                using (Font font = new Font(Font.FontFamily, size, FontStyle.Bold, GraphicsUnit.Pixel))
-                using (Brush brush = new SolidBrush(ForeColor))
-                using (StringFormat format = new StringFormat())
+                if (myArrowType == FugControlButtonArrowType.ArrowText)
                 {
-                    format.Alignment = StringAlignment.Center;
-                    format.LineAlignment = StringAlignment.Center;
-                    e.Graphics.DrawString(myFmsText, font, brush, area, format);
+                    using (Font font = new Font(Font.FontFamily, size, FontStyle.Bold, GraphicsUnit.Pixel))
+                    using (StringFormat format = new StringFormat())
+                    {
+                        format.Alignment = StringAlignment.Center;
+                        format.LineAlignment = StringAlignment.Center;
+                        e.Graphics.DrawString(myFmsText, font, brush, area, format);
+                    }
                 }
-            }
-            else
-            {
-                int centerX = area.Width / 2;
-                int centerY = area.Height / 2;
-                int half = size / 2;
-                // the tip points up for ArrowUp and down for ArrowDown
-                int tip = myArrowType == FugControlButtonArrowType.ArrowUp ? -half : half;
+                else
+                {
+                    int centerX = area.Width / 2;
+                    int centerY = area.Height / 2;
+                    int half = size / 2;
+                    // the tip points up for ArrowUp and down for ArrowDown
+                    int tip = myArrowType == FugControlButtonArrowType.ArrowUp ? -half : half;
 
-                Point[] arrow =
-                {
-                    new Point(centerX, centerY + tip),
-                    new Point(centerX - half, centerY - tip),
-                    new Point(centerX + half, centerY - tip)
-                };
-                using (Brush brush = new SolidBrush(ForeColor))
-                {
+                    Point[] arrow =
+                    {
+                        new Point(centerX, centerY + tip),
+                        new Point(centerX - half, centerY - tip),
+                        new Point(centerX + half, centerY - tip)
+                    };
                     e.Graphics.FillPolygon(brush, arrow);
                 }
             }
